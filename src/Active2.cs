@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Drop zone 3: the flag is 1 only while the object named gm3 is inside the trigger.
+/// </summary>
+public class Active2 : MonoBehaviour
+{
+     public static int Zone3Occupied = 0;
+    // Start is called before the first frame update
+    void Start()
+    {
+     // The static value survives scene reloads, so it is cleared on start.
+     Zone3Occupied = 0;
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+   
+     void OnTriggerEnter2D(Collider2D col)
+     {
+         if (col.gameObject.name == "gm3")
+         {  
+             Zone3Occupied = 1;
+             print(Zone3Occupied);
+         }
+     }
+      void OnTriggerExit2D(Collider2D col)
+     {
+         if (col.gameObject.name == "gm3")
+         {  
+             Zone3Occupied = 0;
+             print(Zone3Occupied);
+         }
+     }
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Drop zone 4: the flag is 1 only while the object named gm4 is inside the trigger.
+/// </summary>
+public class Active3 : MonoBehaviour
+{
+     public static int Zone4Occupied = 0;
+    // Start is called before the first frame update
+    void Start()
+    {
+     // The static value survives scene reloads, so it is cleared on start.
+     Zone4Occupied = 0;
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+    
+     void OnTriggerEnter2D(Collider2D col)
+     {
+         if (col.gameObject.name == "gm4")
+         {  
+             Zone4Occupied = 1;
+             print(Zone4Occupied);
+         }
+     }
+      void OnTriggerExit2D(Collider2D col)
+      {
+         if (col.gameObject.name == "gm4")
+         {  
+             Zone4Occupied = 0;
+             print(Zone4Occupied);
+         }
+     }
+}
