@@ -69,130 +69,130 @@ public class NewBehaviourScript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Exact float match; 90.00001 also counts because repeated 90 degree turns can leave Euler
+        // Exact float match; 90.00001f also counts because repeated 90 degree turns can leave Euler
         // values slightly off.
-        if (Piece1.transform.eulerAngles.z == 90 || Piece1.transform.eulerAngles.z == 90.00001)
+        if (Piece1.transform.eulerAngles.z == 90 || Piece1.transform.eulerAngles.z == 90.00001f)
         { 
             Solved1 = 1;
             
         }
-        if (Piece2.transform.eulerAngles.z == 90 || Piece2.transform.eulerAngles.z == 90.00001)
+        if (Piece2.transform.eulerAngles.z == 90 || Piece2.transform.eulerAngles.z == 90.00001f)
         { 
             Solved2 = 1;
             
         }
-        if (Piece3.transform.eulerAngles.z == 90 || Piece3.transform.eulerAngles.z == 90.00001)
+        if (Piece3.transform.eulerAngles.z == 90 || Piece3.transform.eulerAngles.z == 90.00001f)
         { 
             Solved3 = 1;
             
         }
         
-        if (Piece4.transform.eulerAngles.z == 90 || Piece4.transform.eulerAngles.z == 90.00001)
+        if (Piece4.transform.eulerAngles.z == 90 || Piece4.transform.eulerAngles.z == 90.00001f)
         { 
             Solved4 = 1;
             
         }
-        if (Piece5.transform.eulerAngles.z == 90 || Piece5.transform.eulerAngles.z == 90.00001)
+        if (Piece5.transform.eulerAngles.z == 90 || Piece5.transform.eulerAngles.z == 90.00001f)
         { 
             Solved5 = 1;
             
         }
-        if (Piece6.transform.eulerAngles.z == 90 || Piece6.transform.eulerAngles.z == 90.00001)
+        if (Piece6.transform.eulerAngles.z == 90 || Piece6.transform.eulerAngles.z == 90.00001f)
         { 
             Solved6 = 1;
             
         }
         
-        if (Piece7.transform.eulerAngles.z == 90 || Piece7.transform.eulerAngles.z == 90.00001)
+        if (Piece7.transform.eulerAngles.z == 90 || Piece7.transform.eulerAngles.z == 90.00001f)
         { 
             Solved7 = 1;
             
         }
-        if (Piece8.transform.eulerAngles.z == 90 || Piece8.transform.eulerAngles.z == 90.00001)
+        if (Piece8.transform.eulerAngles.z == 90 || Piece8.transform.eulerAngles.z == 90.00001f)
         { 
             Solved8 = 1;
             
         }
-        if (Piece9.transform.eulerAngles.z == 90 || Piece9.transform.eulerAngles.z == 90.00001)
+        if (Piece9.transform.eulerAngles.z == 90 || Piece9.transform.eulerAngles.z == 90.00001f)
         { 
             Solved9 = 1;
             
         }
         
-        if (Piece10.transform.eulerAngles.z == 90 || Piece10.transform.eulerAngles.z == 90.00001)
+        if (Piece10.transform.eulerAngles.z == 90 || Piece10.transform.eulerAngles.z == 90.00001f)
         { 
             Solved10 = 1;
             
         }
-        if (Piece11.transform.eulerAngles.z == 90 || Piece11.transform.eulerAngles.z == 90.00001)
+        if (Piece11.transform.eulerAngles.z == 90 || Piece11.transform.eulerAngles.z == 90.00001f)
         { 
             Solved11 = 1;
             
         }
-        if (Piece12.transform.eulerAngles.z == 90 || Piece12.transform.eulerAngles.z == 90.00001)
+        if (Piece12.transform.eulerAngles.z == 90 || Piece12.transform.eulerAngles.z == 90.00001f)
         { 
             Solved12 = 1;
             
         }
         
-        // Anything outside the range 90 to 90.00001 clears the flag, so turning a piece past the
+        // Anything outside the range 90 to 90.00001f clears the flag, so turning a piece past the
         // target undoes it.
-        if (Piece1.transform.eulerAngles.z < 90 || Piece1.transform.eulerAngles.z > 90.00001)
+        if (Piece1.transform.eulerAngles.z < 90 || Piece1.transform.eulerAngles.z > 90.00001f)
         {
             Solved1 = 0;
 
         }
-        if (Piece2.transform.eulerAngles.z < 90 || Piece2.transform.eulerAngles.z > 90.00001)
+        if (Piece2.transform.eulerAngles.z < 90 || Piece2.transform.eulerAngles.z > 90.00001f)
         {
             Solved2 = 0;
 
         }
-        if (Piece3.transform.eulerAngles.z < 90 || Piece3.transform.eulerAngles.z > 90.00001)
+        if (Piece3.transform.eulerAngles.z < 90 || Piece3.transform.eulerAngles.z > 90.00001f)
         {
             Solved3 = 0;
 
         }
-        if (Piece4.transform.eulerAngles.z < 90 || Piece4.transform.eulerAngles.z > 90.00001)
+        if (Piece4.transform.eulerAngles.z < 90 || Piece4.transform.eulerAngles.z > 90.00001f)
         {
             Solved4 = 0;
 
         }
-        if (Piece5.transform.eulerAngles.z < 90 || Piece5.transform.eulerAngles.z > 90.00001)
+        if (Piece5.transform.eulerAngles.z < 90 || Piece5.transform.eulerAngles.z > 90.00001f)
         {
             Solved5 = 0;
 
         }
-        if (Piece6.transform.eulerAngles.z < 90 || Piece6.transform.eulerAngles.z > 90.00001)
+        if (Piece6.transform.eulerAngles.z < 90 || Piece6.transform.eulerAngles.z > 90.00001f)
         {
             Solved6 = 0;
 
         }
-        if (Piece7.transform.eulerAngles.z < 90 || Piece7.transform.eulerAngles.z > 90.00001)
+        if (Piece7.transform.eulerAngles.z < 90 || Piece7.transform.eulerAngles.z > 90.00001f)
         {
             Solved7 = 0;
 
         }
-        if (Piece8.transform.eulerAngles.z < 90 || Piece8.transform.eulerAngles.z > 90.00001)
+        if (Piece8.transform.eulerAngles.z < 90 || Piece8.transform.eulerAngles.z > 90.00001f)
         {
 
             Solved8 = 0;
         }
-        if (Piece9.transform.eulerAngles.z < 90 || Piece9.transform.eulerAngles.z > 90.00001)
+        if (Piece9.transform.eulerAngles.z < 90 || Piece9.transform.eulerAngles.z > 90.00001f)
         {
             Solved9 = 0;
 
         }
-        if (Piece10.transform.eulerAngles.z < 90 || Piece10.transform.eulerAngles.z > 90.00001)
+        if (Piece10.transform.eulerAngles.z < 90 || Piece10.transform.eulerAngles.z > 90.00001f)
         {
 
             Solved10 = 0;
         }
-        if (Piece11.transform.eulerAngles.z < 90 || Piece11.transform.eulerAngles.z > 90.00001)
+        if (Piece11.transform.eulerAngles.z < 90 || Piece11.transform.eulerAngles.z > 90.00001f)
         {
 
             Solved11 = 0;
         }
-        if (Piece12.transform.eulerAngles.z < 90 || Piece12.transform.eulerAngles.z > 90.00001)
+        if (Piece12.transform.eulerAngles.z < 90 || Piece12.transform.eulerAngles.z > 90.00001f)
         {
 
             Solved12 = 0;

@@ -67,8 +67,9 @@ public class JobTests
     {
         var (level, pieces) = RotationPuzzle();
         Run(1.5f);
-        foreach (var piece in pieces.Skip(1))
+        foreach (var piece in pieces.Skip(2))
             Engine.Click(piece);
+        pieces[1].transform.eulerAngles = new Vector3(0, 0, 90.00001f);
         Run(0.5f);
         Assert.False(level.WinPanel.activeSelf);
         Engine.Click(pieces[0]);

@@ -77,7 +77,11 @@ namespace UnityEngine
 
         public void Rotate(Vector3 eulers) => Rotate(eulers.x, eulers.y, eulers.z);
 
-        static float Wrap(float angle) => (angle % 360 + 360) % 360;
+        static float Wrap(float angle)
+        {
+            var wrapped = angle % 360;
+            return wrapped < 0 ? wrapped + 360 : wrapped;
+        }
 
         internal bool EndsWith(string[] path)
         {
