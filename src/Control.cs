@@ -19,14 +19,14 @@ public class Control : MonoBehaviour
     {
         Time.timeScale = 1;
         SecondsLeft = 20;
-        StartCoroutine(Wnw());
+        StartCoroutine(CountdownRoutine());
     }
 
     // Update is called once per frame
     void Update()
     {
-        // Findd is called on every frame once the rows reach zero, so Wnww is started again and
-        // again.
+        // Findd is called on every frame once the rows reach zero, so ShowWinRoutine is started
+        // again and again.
         if (RowSelector.RowsLeft == 0)
         {
             Findd();
@@ -43,11 +43,11 @@ public class Control : MonoBehaviour
     public void Findd()
     {
        
-        StartCoroutine(Wnww());
+        StartCoroutine(ShowWinRoutine());
     }
 
 
-    IEnumerator Wnww()
+    IEnumerator ShowWinRoutine()
     {
         
         
@@ -62,7 +62,7 @@ public class Control : MonoBehaviour
     /// <summary>
     /// The tick stops once RowsLeft is 0; at zero time the fail panel shows and play is paused.
     /// </summary>
-    IEnumerator Wnw()
+    IEnumerator CountdownRoutine()
     {
         
         yield return new WaitForSeconds(1);
@@ -82,7 +82,7 @@ public class Control : MonoBehaviour
                 
             }
 
-        StartCoroutine(Wnw());
+        StartCoroutine(CountdownRoutine());
         
     }
 

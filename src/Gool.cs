@@ -34,7 +34,7 @@ public class Gool : MonoBehaviour
         Time.timeScale = 1;
         LevelWon = 0;
         SecondsLeft = 15;
-        StartCoroutine(Wnw());
+        StartCoroutine(CountdownRoutine());
     }
     public void GoToGame4()
     {
@@ -47,11 +47,11 @@ public class Gool : MonoBehaviour
     public void Find()
     {
         LevelWon = 1;
-        StartCoroutine(Wnww());
+        StartCoroutine(ShowWinRoutine());
     }
 
 
-    IEnumerator Wnww()
+    IEnumerator ShowWinRoutine()
     {
         
         
@@ -66,7 +66,7 @@ public class Gool : MonoBehaviour
     /// <summary>
     /// Once-per-second countdown that restarts itself; it stops ticking after LevelWon is set.
     /// </summary>
-    IEnumerator Wnw()
+    IEnumerator CountdownRoutine()
     {
         
         yield return new WaitForSeconds(1);
@@ -86,7 +86,7 @@ public class Gool : MonoBehaviour
                 
             }
 
-        StartCoroutine(Wnw());
+        StartCoroutine(CountdownRoutine());
         
     }
 

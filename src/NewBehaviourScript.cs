@@ -62,7 +62,7 @@ public class NewBehaviourScript : MonoBehaviour
         Solved11 = 0;
         Solved12 = 0;
         Nimm = 11;
-        StartCoroutine(ENDeDq());
+        StartCoroutine(CountdownRoutine());
     }
     
 
@@ -201,7 +201,7 @@ public class NewBehaviourScript : MonoBehaviour
         if (Solved1 == 1 && Solved2 == 1 && Solved3 == 1 && Solved4 == 1 && Solved5 == 1 && Solved6 == 1 && Solved7 == 1 && Solved8 == 1 && Solved9 == 1 && Solved10 == 1 && Solved11 == 1 && Solved12 == 1)
         {
            print("YYYYESSSS");
-            StartCoroutine(ENDDqq());
+            StartCoroutine(ShowKinnnRoutine());
             WinPanel.SetActive(true);
             // Setting this stops the countdown at its next tick.
             PuzzleSolved = 1;
@@ -214,7 +214,7 @@ public class NewBehaviourScript : MonoBehaviour
     public void GoToGame1()
     {SceneManager.LoadScene("Game1");
     }
-    IEnumerator ENDDqq()
+    IEnumerator ShowKinnnRoutine()
     {
           yield return new WaitForSeconds(1.5f);
         
@@ -224,7 +224,7 @@ public class NewBehaviourScript : MonoBehaviour
     /// Ticks once per second and restarts itself; example: from 11 the game-over panel appears
     /// about 11.8 seconds in.
     /// </summary>
-    IEnumerator ENDeDq()
+    IEnumerator CountdownRoutine()
     {
         yield return new WaitForSeconds(1);
         if(PuzzleSolved == 0)
@@ -242,7 +242,7 @@ public class NewBehaviourScript : MonoBehaviour
                 
             }
 
-        StartCoroutine(ENDeDq());
+        StartCoroutine(CountdownRoutine());
         
     }
     }

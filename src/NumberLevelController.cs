@@ -19,16 +19,16 @@ public class NumberLevelController : MonoBehaviour
         Time.timeScale = 1;
         
         SecondsLeft = 30;
-        StartCoroutine(re());
+        StartCoroutine(CountdownRoutine());
     }
 
     // Update is called once per frame
     void Update()
     {
-        // Stays true after a win, so rr is started again on every frame.
+        // Stays true after a win, so ShowWinRoutine is started again on every frame.
         if(NumberPadController.NumbersLeft == 0)
         {
-            StartCoroutine(rr());
+            StartCoroutine(ShowWinRoutine());
         }
     }
      public void Reds()
@@ -39,7 +39,7 @@ public class NumberLevelController : MonoBehaviour
     {SceneManager.LoadScene("Menu");
         
     }
-    IEnumerator rr()
+    IEnumerator ShowWinRoutine()
     {
         
         
@@ -54,7 +54,7 @@ public class NumberLevelController : MonoBehaviour
     /// <summary>
     /// The tick stops once NumbersLeft reaches 0; a loss shows about 30.8 seconds in.
     /// </summary>
-    IEnumerator re()
+    IEnumerator CountdownRoutine()
     {
         
         yield return new WaitForSeconds(1);
@@ -74,7 +74,7 @@ public class NumberLevelController : MonoBehaviour
                 
             }
 
-        StartCoroutine(re());
+        StartCoroutine(CountdownRoutine());
         
     }
 

@@ -18,7 +18,7 @@ public class PauseLevelController : MonoBehaviour
     {
         Time.timeScale = 1;
         SecondsLeft = 20;
-        StartCoroutine(Wnwx());
+        StartCoroutine(CountdownRoutine());
     }
 
     // Update is called once per frame
@@ -50,7 +50,7 @@ public class PauseLevelController : MonoBehaviour
     /// <summary>
     /// The tick never stops on its own; after zero the pause halts any further ticks.
     /// </summary>
-    IEnumerator Wnwx()
+    IEnumerator CountdownRoutine()
     {
         
         yield return new WaitForSeconds(1);
@@ -69,7 +69,7 @@ public class PauseLevelController : MonoBehaviour
                 
             }
 
-        StartCoroutine(Wnwx());
+        StartCoroutine(CountdownRoutine());
         
     }
 

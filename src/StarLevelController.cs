@@ -34,14 +34,14 @@ public class StarLevelController : MonoBehaviour
         Time.timeScale = 1;
         LevelCompleted = 0;
         SecondsLeft = 15;
-        StartCoroutine(ENDeeDq());
+        StartCoroutine(CountdownRoutine());
     }
 
     // Update is called once per frame
     void Update()
     {
-        // Runs every frame while all four stars are inside, so Eds is started again on each of
-        // those frames.
+        // Runs every frame while all four stars are inside, so ShowWinRoutine is started again on
+        // each of those frames.
         if (sstar1 == 1 && sstar2 == 1 && sstar3 == 1 && sstar4 == 1 )
         {
             print("9876543");
@@ -50,12 +50,12 @@ public class StarLevelController : MonoBehaviour
             LevelCompleted = 1;
             
             
-            StartCoroutine(Eds());
+            StartCoroutine(ShowWinRoutine());
             
         }
         
     }
-    IEnumerator Eds()
+    IEnumerator ShowWinRoutine()
     {
 
         winn.SetActive(true);   
@@ -67,7 +67,7 @@ public class StarLevelController : MonoBehaviour
     /// <summary>
     /// Ticks once per second and restarts itself; the chain ends once the level is completed.
     /// </summary>
-    IEnumerator ENDeeDq()
+    IEnumerator CountdownRoutine()
     {
         yield return new WaitForSeconds(1);
         if(LevelCompleted == 0)
@@ -87,7 +87,7 @@ public class StarLevelController : MonoBehaviour
                 
             }
 
-        StartCoroutine(ENDeeDq());
+        StartCoroutine(CountdownRoutine());
         
     }
     }
