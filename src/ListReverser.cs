@@ -12,8 +12,8 @@ public class ListReverser : MonoBehaviour
     /// <summary>
     /// Index 0 is never used; slots 1 to 30 match the child names.
     /// </summary>
-    public static Vector3[] box = new Vector3[31];
-    public static Vector3[] boxNow = new Vector3[31];
+    public static Vector3[] positions = new Vector3[31];
+    public static Vector3[] reversedPositions = new Vector3[31];
     // Start is called before the first frame update
     void Start()
     {
@@ -23,15 +23,15 @@ public class ListReverser : MonoBehaviour
         {
             {
                 
-                box[v] = GameObject.Find("List/" +v).transform.position;
+                positions[v] = GameObject.Find("List/" +v).transform.position;
             }
         }
         for (var g = 1; g < 31; g++)
         {
             
             // For example, g=1 takes the position of 30 and g=30 takes the position of 1.
-            boxNow[g] = box[31-g];
-            GameObject.Find("List/" +g).transform.position = boxNow[g];
+            reversedPositions[g] = positions[31-g];
+            GameObject.Find("List/" +g).transform.position = reversedPositions[g];
         }
     }
 

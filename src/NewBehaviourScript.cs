@@ -11,7 +11,7 @@ public class NewBehaviourScript : MonoBehaviour
     
 { 
    
-    public static int Nimm = 11 ;
+    public static int SecondsLeft = 11 ;
     public GameObject Piece1;
     public GameObject Piece2;
     public GameObject Piece3;
@@ -61,7 +61,7 @@ public class NewBehaviourScript : MonoBehaviour
         Solved10 = 0;
         Solved11 = 0;
         Solved12 = 0;
-        Nimm = 11;
+        SecondsLeft = 11;
         StartCoroutine(CountdownRoutine());
     }
     
@@ -230,9 +230,9 @@ public class NewBehaviourScript : MonoBehaviour
         if(PuzzleSolved == 0)
     {
         
-        Nimm -= 1;
-        Timm1.text = Nimm.ToString();
-        if (Nimm <= 0)
+        SecondsLeft -= 1;
+        Timm1.text = SecondsLeft.ToString();
+        if (SecondsLeft <= 0)
             {
                 yield return new WaitForSeconds(0.8f);
                 print("sefs");

@@ -16,19 +16,19 @@ public class StarLevelController : MonoBehaviour
     public GameObject LoseScreen;
     public GameObject winn;
     public GameObject NextLevelScreen;
-    public static int sstar1;
-    public static int sstar2;
-    public static int sstar3;
-    public static int sstar4;
+    public static int star1;
+    public static int star2;
+    public static int star3;
+    public static int star4;
     public static int goll1;
     // Start is called before the first frame update
     void Start()
     {
         // The flags are static and outlive a scene reload, so they are cleared here before play.
-        sstar1 = 0;
-        sstar2 = 0;
-        sstar3 = 0;
-        sstar4 = 0;
+        star1 = 0;
+        star2 = 0;
+        star3 = 0;
+        star4 = 0;
         // Resets the pause a previous lose screen may have left, or the timer coroutine would
         // never resume.
         Time.timeScale = 1;
@@ -42,7 +42,7 @@ public class StarLevelController : MonoBehaviour
     {
         // Runs every frame while all four stars are inside, so ShowWinRoutine is started again on
         // each of those frames.
-        if (sstar1 == 1 && sstar2 == 1 && sstar3 == 1 && sstar4 == 1 )
+        if (star1 == 1 && star2 == 1 && star3 == 1 && star4 == 1 )
         {
             print("9876543");
             
@@ -98,23 +98,23 @@ public class StarLevelController : MonoBehaviour
     {
         if (col.gameObject.name == "star1")
         {
-            sstar1 = 1;
-            print(sstar1);
+            star1 = 1;
+            print(star1);
         }
         if (col.gameObject.name == "star2")
         {
-            sstar2 = 1;
-            print(sstar2);
+            star2 = 1;
+            print(star2);
         }
         if (col.gameObject.name == "star3")
         {
-         sstar3 = 1;
-         print(sstar3);
+         star3 = 1;
+         print(star3);
         }
         if (col.gameObject.name == "star4")
         {
-         sstar4 = 1;
-         print(sstar4);
+         star4 = 1;
+         print(star4);
         }
     }
     /// <summary>
@@ -124,23 +124,23 @@ public class StarLevelController : MonoBehaviour
     {
         if (col.gameObject.name == "star1")
         {  
-            sstar1 = 0;
-            print(sstar1);
+            star1 = 0;
+            print(star1);
         }
         if (col.gameObject.name == "star2")
         {
-            sstar2 = 0;
-            print(sstar2);
+            star2 = 0;
+            print(star2);
         }
         if (col.gameObject.name == "star3")
         {
-            sstar3 = 0;
-            print(sstar3);
+            star3 = 0;
+            print(star3);
         }
         if (col.gameObject.name == "star4")
         {
-         sstar4 = 0;
-         print(sstar4);
+         star4 = 0;
+         print(star4);
         }
         
     }
